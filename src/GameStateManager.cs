@@ -1,0 +1,6 @@
+public class GameStateManager
+{
+    public enum GameState { PLAYING, SCORE, END }
+
+    public GameState state;
+}
