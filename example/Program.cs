@@ -18,7 +18,7 @@ public static class Program
         info.estoqueCabana = int.Parse(args[3]);
 
         var screen = new GameObject();
-        var image = screen.AddComponent<Image>();
+        var image = new GameObject().AddComponent<Image>();
         var controller = screen.AddComponent<NightScoreController>();
         controller.scenes = new[] { "boy", "girl", "boy-cat", "girl-cat", "end-cat", "end" }
             .Select(name => new Sprite { name = name }).ToArray();
@@ -32,6 +32,7 @@ public static class Program
             type.GetField(name, Private).SetValue(controller, buttons[name].AddComponent<Button>());
         }
 
+        type.GetField("image", Private).SetValue(controller, image);
         type.GetMethod("Awake", Private).Invoke(controller, null);
         type.GetMethod("Start", Private).Invoke(controller, null);
         Console.WriteLine(image.sprite.name);

@@ -21,8 +21,10 @@ public class NightScoreController : MonoBehaviour
 
     private void Awake()
     {
-        // Replaces any Image assigned in the inspector with this object's own.
-        image = GetComponent<Image>();
+        if (image == null)
+        {
+            image = GetComponent<Image>();
+        }
     }
     
     private void Start()
