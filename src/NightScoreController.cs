@@ -21,10 +21,7 @@ public class NightScoreController : MonoBehaviour
 
     private void Awake()
     {
-        if (image == null)
-        {
-            image = GetComponent<Image>();
-        }
+        OnValidate();
     }
     
     private void Start()
